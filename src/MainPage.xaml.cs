@@ -32,7 +32,7 @@ namespace SilverlightApplication47
             for (int i = 0; i<numOfItems; i++) {
                 // randomPrice rounds i times a value in [0, 1), halves to even, so it lies in
                 // 0..i; i = 10 with 0.46 gives 5. Odd indexes are on time.
-                DataItemSource di = new DataItemSource { indexID = i, nameString = "Name sdf dad sdadda" + i.ToString(), titleString = "Processor " + i.ToString(), locationString = i.ToString() + " Newbury St.", faxString = i.ToString() + "0835532", numberInt = i * 2, countInt = i * 2, randomPrice = System.Convert.ToInt32(i * rand.NextDouble()), arrivalDT = DateTime.Today.AddDays(-i), onTime = i % 2 == 1 ? true : false };
+                DataItemSource di = new DataItemSource { indexID = i, nameString = "Name sdf dad sdadda" + i.ToString(), titleString = "Processor " + i.ToString(), locationString = i.ToString() + " Newbury St.", faxString = i.ToString() + "0835532", numberInt = i * 2, countInt = i * 2, randomPrice = System.Convert.ToInt32(i * rand.NextDouble()), arrivalDT = DateTime.Today.AddDays(-i), onTime = i % 2 == 1 };
                 dataItems.Add(di);
             }
             return dataItems;
